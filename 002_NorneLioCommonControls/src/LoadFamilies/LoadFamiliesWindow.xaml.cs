@@ -1,0 +1,24 @@
+using NorneLio.HelpWindow.ToolTipModlessWindow;
+using NorneLio.Wpf.Preload;
+using NorneLio.Wpf.Styles.Styles;
+
+namespace NorneLio.CommonControls.LoadFamilies
+{
+    /// <summary>
+    /// Interaction logic for LoadFamiliesWindow.xaml
+    /// </summary>
+    public partial class LoadFamiliesWindow : HelpWindowBase
+    {
+        /// <summary>
+        /// Parsing the XAML in InitializeComponent must follow Preloader.Load to gain from the
+        /// warm-up.
+        /// </summary>
+        public LoadFamiliesWindow()
+        {
+            // обогреваем XamlReader для предотвращения SlowOpenIssue
+            Preloader.Load();
+
+            InitializeComponent();
+        }
+    }
+}

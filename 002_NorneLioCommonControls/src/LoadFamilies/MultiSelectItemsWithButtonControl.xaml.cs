@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+using MessageBox = NorneLio.BimCore.MessageBox;
+
+namespace NorneLio.CommonControls.LoadFamilies
+{
+    public partial class MultiSelectItemsWithButtonControl
+    {
+        /// <summary>
+        /// The markup supplies the base type; this part declares none.
+        /// </summary>
+        public MultiSelectItemsWithButtonControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Interaction logic for SplitDimensionsView.xaml
+    /// </summary>
+    public partial class SplitDimensionsView : UserControl
+    {
+        /// <summary>
+        /// A plain XAML panel; all of its behaviour comes from bindings.
+        /// </summary>
+        public SplitDimensionsView()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using NorneLio.ElementExtentions;
+using NorneLio.Geometry;
+using NorneLio.GeometryAnalyzer;
+using NorneLio.Revit.Extentions;
+using NorneLio.SplitExtentions.Extentions;
+using NorneLio.SplitExtentions.Models.Settings;
+using NorneLio.SplitExtentions.Persistance;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Plumbing;
+
+namespace NorneLio.SplitExtentions.SplitManagers
+{
+  /// <summary>
+  /// Keeps the document container and the per-host split settings together for splitting host
+  /// elements into parts.
+  /// </summary>
+  public class HostSplitMSplitter
+  {
+    private DocumentContainer _docH;
+    /// <summary>
+    /// Хранилище настроек проложенных для каждого элемента основы с настройками трубопроводов.
+    /// </summary>
+    private HostLayoutSplitSettings _splitSettingsRepository;
+
+
+
+
+
+    /// <summary>
+    /// Both arguments are stored as given; null is not rejected here.
+    /// </summary>
+    public HostSplitMSplitter(DocumentContainer docH, HostLayoutSplitSettings splitSettingsRepository)
+    {
+      _docH = docH;
+      _splitSettingsRepository = splitSettingsRepository;
+    }
+
+
+  }
+}
