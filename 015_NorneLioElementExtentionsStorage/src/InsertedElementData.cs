@@ -2,7 +2,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
 using NorneLio.ElementUtils;
-using NorneLio.Utilities;
 
 using System.Collections.Generic;
 using System.Linq;

@@ -2,11 +2,9 @@ using NorneLio.ElementExtentions;
 using NorneLio.Geometry;
 using NorneLio.GeometryAnalyzer;
 using NorneLio.Revit.Extentions;
-using NorneLio.SplitExtentions.Extentions;
 using NorneLio.SplitExtentions.Models.Settings;
 using NorneLio.SplitExtentions.Persistance;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Plumbing;
 
 namespace NorneLio.SplitExtentions.SplitManagers
 {

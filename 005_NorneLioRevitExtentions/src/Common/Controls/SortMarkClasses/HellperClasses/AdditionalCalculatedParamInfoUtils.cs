@@ -4,7 +4,6 @@ using NorneLio.ElementExtentions;
 using NorneLio.Revit.Extentions.Utilities;
 using EaParamStorType = Autodesk.Revit.DB.StorageType;
 using EaParamInfo = NorneLio.ElementExtentions.ParameterInfo;
-using NorneLio.GlobalConstants;
 using Autodesk.Revit.DB;
 
 namespace NorneLio.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses

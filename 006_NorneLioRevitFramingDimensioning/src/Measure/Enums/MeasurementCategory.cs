@@ -1,0 +1,8 @@
+namespace NorneLio.Revit.FramingDimensioning.BusinessLogic.Measure.Enums
+{
+    public enum MeasurementCategory
+    {
+        Standard,
+        Sloped
+    }
+}

@@ -1,0 +1,6 @@
+namespace NorneLio.SplitExtentions.Models.Settings
+{
+    public class HostLayoutSplitSettings
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace NorneLio.SplitExtentions.Persistance
+{
+    public class DocumentContainer
+    {
+    }
+}

@@ -1,0 +1,36 @@
+using Autodesk.Revit.DB;
+using NorneLio.BimCore.Enums;
+
+namespace NorneLio.BimCore.Models.Parameters
+{
+    /// <summary>
+    /// Describes a parameter: its uid, caption, where it comes from and how it is stored.
+    /// </summary>
+    public class ParamInfo
+    {
+        public ParamInfo()
+        {
+        }
+
+        public ParamInfo(string uid, string name)
+        {
+            Uid = uid;
+            Name = name;
+        }
+
+        public string Uid { get; set; }
+        public string Name { get; set; }
+        public ParameterSource Source { get; set; }
+        public StorageType ParamStorageType { get; set; }
+        public bool IsReadOnly { get; set; }
+    }
+}
+
+namespace NorneLio.BimCore.Enums
+{
+    public enum ParameterSource
+    {
+        Element,
+        Application
+    }
+}
