@@ -1,6 +1,5 @@
 using NorneLio.HelpWindow.ToolTipModlessWindow;
 using NorneLio.Wpf.Preload;
-using NorneLio.Wpf.Styles.Styles;
 
 namespace NorneLio.CommonControls.LoadFamilies
 {

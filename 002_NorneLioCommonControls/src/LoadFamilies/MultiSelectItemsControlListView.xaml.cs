@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using NorneLio.Wpf.Common.Interfaces;
-using MessageBox = NorneLio.BimCore.MessageBox;
 
 namespace NorneLio.CommonControls.LoadFamilies
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using MessageBox = NorneLio.BimCore.MessageBox;
 
 namespace NorneLio.CommonControls.LoadFamilies
 {

@@ -10,7 +10,7 @@ namespace NorneLio.CommonControls.LoadFamilies
 {
     public class MultiSelectItemsWithColumnCaptions<T> : BindableBase
     {
-        List<MultiSelectItemModel<T>> _items = new List<MultiSelectItemModel<T>>();
+        List<SelectItemModel<T>> _items = new List<SelectItemModel<T>>();
 
         /// <summary>
         /// Captions raise no change notification, so a change made after binding is not shown.
@@ -19,7 +19,7 @@ namespace NorneLio.CommonControls.LoadFamilies
         public string SelectWebColumnCaption { get; set; }
         public string DisplayColumnCaption { get; set; }
 
-        public List<MultiSelectItemModel<T>> Items
+        public List<SelectItemModel<T>> Items
         {
             get { return _items; }
             set

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using NorneLio.Wpf.Common;
-using FilteringRuleViewModel = NorneLio.CommonControls.Filtering.Implementations.RecursiveFilter.ViewModel.FilteringRuleViewModel;
 using RoutedEventArgs = System.Windows.RoutedEventArgs;
 
 namespace NorneLio.CommonControls.Filtering.Implementations.RecursiveFilter.View

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using FilteringSetViewModel = NorneLio.CommonControls.Filtering.Implementations.RecursiveFilter.ViewModel.FilteringSetViewModel;
 using RoutedEventArgs = System.Windows.RoutedEventArgs;
 
 namespace NorneLio.CommonControls.Filtering.Implementations.RecursiveFilter.View
