@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using NorneLio.BimTreeCore.UI.BIMSpace.ViewModels;
-using NorneLio.BimTreeCore.ViewModels.BIM;
 using NorneLio.Wpf.Extensions.Base;
 
 namespace NorneLio.BimTreeCore.UI.QuickHide.Views
