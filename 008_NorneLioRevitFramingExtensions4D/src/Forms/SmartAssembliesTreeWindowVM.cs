@@ -3,7 +3,6 @@ using NorneLio.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using NorneLio.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
 using NorneLio.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using NorneLio.Wpf.Extensions.ObservableCollections;
-using Ac.WpfControls.Wpf.TreeView;
 using System.ComponentModel;
 using NorneLio.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using Autodesk.Revit.DB;

@@ -10,7 +10,6 @@ using NorneLio.Revit.FramingExtensions4D.Classes.Mark;
 using NorneLio.Revit.FramingExtensions4D.Classes.Utils;
 using NorneLio.Revit.FramingExtensions4D.Forms.RP;
 using NorneLio.Wpf.Extensions.ObservableCollections;
-using Prism.Mvvm;
 
 namespace NorneLio.Revit.FramingExtensions4D.Forms {
     /// <summary>

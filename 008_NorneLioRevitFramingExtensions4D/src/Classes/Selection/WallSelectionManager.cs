@@ -1,11 +1,5 @@
-using NorneLio.CollectionExtensions;
 using NorneLio.ElementExtentions;
 using NorneLio.ElementUtils;
-using NorneLio.GlobalConstants;
-using NorneLio.Revit.FramingDimensioning.Models;
-using NorneLio.Revit.MenuBuilder;
-using NorneLio.Revit.UnitUtilities;
-using NorneLio.Utilities;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;

@@ -4,7 +4,6 @@ using NorneLio.CommonControls.UI.TreeConfiguration.Classes;
 using NorneLio.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using NorneLio.Wpf.Extensions.Base;
 using NorneLio.Wpf.Extensions.EventsHandlers.WeakAction;
-using Prism.Commands;
 
 namespace NorneLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {
@@ -31,6 +30,11 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction): base(addTabAction, removeTabAction)
         {
 
+        }
+
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
         }
 
         /// <summary>

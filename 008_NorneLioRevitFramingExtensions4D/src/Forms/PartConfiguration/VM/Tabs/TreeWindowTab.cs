@@ -1,5 +1,4 @@
 using NorneLio.CommonControls.UI.TreeConfiguration.Classes;
-using NorneLio.Wpf.Extensions.GenericClasses;
 using System.ComponentModel;
 
 namespace NorneLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs

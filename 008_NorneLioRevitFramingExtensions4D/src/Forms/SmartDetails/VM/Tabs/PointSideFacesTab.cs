@@ -1,5 +1,6 @@
 using NorneLio.CommonControls.UI.TreeConfiguration.Classes;
 using NorneLio.Revit.FramingExtensions4D.Classes.Utils;
+using NorneLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using NorneLio.Wpf.Extensions.EventsHandlers.WeakAction;
 using System.Runtime.InteropServices;
 

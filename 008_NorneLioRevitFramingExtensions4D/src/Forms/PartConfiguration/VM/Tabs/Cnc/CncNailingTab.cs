@@ -1,5 +1,4 @@
 using NorneLio.CommonControls.UI.TreeConfiguration.Classes;
-using NorneLio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using NorneLio.Revit.FramingExtensions4D.Classes.Utils;
 using NorneLio.Wpf.Extensions.EventsHandlers.WeakAction;
 using System.ComponentModel;

@@ -1,0 +1,10 @@
+namespace NorneLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
+{
+    public class SheathingConfigurationVM
+    {
+    }
+
+    public class AdvancedConfigVM
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Input;
+
+namespace NorneLio.Wpf.Extensions.Base
+{
+    /// <summary>
+    /// A command that always can run and hands its parameter to the action.
+    /// </summary>
+    public class RelayCommandWithRS : ICommand
+    {
+        private readonly Action<object> _execute;
+
+        public RelayCommandWithRS(Action<object> execute)
+        {
+            _execute = execute;
+        }
+
+        public event EventHandler CanExecuteChanged;
+
+        public bool CanExecute(object parameter) => true;
+
+        public void Execute(object parameter) => _execute(parameter);
+    }
+}

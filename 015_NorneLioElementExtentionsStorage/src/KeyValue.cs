@@ -1,0 +1,6 @@
+namespace NorneLio.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}
