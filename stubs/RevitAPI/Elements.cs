@@ -1,7 +1,6 @@
 // Stand-in for the CAD host's model (Autodesk.Revit.DB): a document that holds the elements
 // added to it, element ids, categories, views and the element kinds the parts name.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -26,8 +25,6 @@ namespace Autodesk.Revit.DB
 
     public class ElementId
     {
-        public static readonly ElementId InvalidElementId = new ElementId(-1);
-
         public ElementId(int id)
         {
             IntegerValue = id;
@@ -51,11 +48,9 @@ namespace Autodesk.Revit.DB
         internal Category(BuiltInCategory category)
         {
             Id = new ElementId(category);
-            Name = category.ToString();
         }
 
         public ElementId Id { get; }
-        public string Name { get; }
     }
 
     /// <summary>The model: elements get their ids from the document they are created in.</summary>
@@ -162,30 +157,18 @@ namespace Autodesk.Revit.DB
 
     public class Reference
     {
-        public Reference(Element element)
-        {
-            ElementId = element.Id;
-        }
-
-        public ElementId ElementId { get; }
     }
 
-    public class ReferenceArray : IEnumerable<Reference>
+    public class ReferenceArray
     {
         private readonly List<Reference> _references = new List<Reference>();
-
-        public int Size => _references.Count;
 
         public bool IsEmpty => _references.Count == 0;
 
         public void Append(Reference reference) => _references.Add(reference);
-
-        public IEnumerator<Reference> GetEnumerator() => _references.GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class FilteredElementCollector : IEnumerable<Element>
+    public class FilteredElementCollector
     {
         private IEnumerable<Element> _elements;
 
@@ -202,9 +185,5 @@ namespace Autodesk.Revit.DB
         }
 
         public IList<Element> ToElements() => _elements.ToList();
-
-        public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
