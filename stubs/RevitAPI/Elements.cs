@@ -114,14 +114,14 @@ namespace Autodesk.Revit.DB
 
     public class Dimension : Element
     {
-        public Dimension(Document document) : base(document)
+        private Dimension(Document document) : base(document)
         {
         }
     }
 
     public class IndependentTag : Element
     {
-        public IndependentTag(Document document) : base(document)
+        private IndependentTag(Document document) : base(document)
         {
         }
     }

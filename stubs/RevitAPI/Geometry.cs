@@ -52,7 +52,7 @@ namespace Autodesk.Revit.DB
         /// <summary>End point 0 or 1; an unbound curve has none and throws.</summary>
         public abstract XYZ GetEndPoint(int index);
 
-        /// <summary>The point at a parameter; normalized parameters run 0..1 between the ends.</summary>
+        /// <summary>The point at a normalized parameter, 0..1 between the ends.</summary>
         public abstract XYZ Evaluate(double parameter, bool normalized);
     }
 
@@ -96,8 +96,6 @@ namespace Autodesk.Revit.DB
 
         public override XYZ Evaluate(double parameter, bool normalized)
         {
-            if (!normalized)
-                return Origin + Direction * parameter;
             if (!IsBound)
                 throw new InvalidOperationException("An unbound curve has no normalized parameter.");
             return _start + (_end - _start) * parameter;

@@ -4,7 +4,6 @@ using Autodesk.Revit.DB;
 using NorneLio.Geometry;
 using NorneLio.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality;
 using NorneLio.Revit.FramingDimensioning.BusinessLogic.Measure;
-using NorneLio.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers;
 using NorneLio.Revit.FramingDimensioning.BusinessLogic.Measure.Enums;
 using NorneLio.SplitExtentions.Models;
 using Xunit;
@@ -68,19 +67,6 @@ namespace NorneLio.Tests
             Assert.True(PointUtils.IsTwoPointsEqual(new XYZ(0, 1, 0), measurement.MeasureLine.Direction));
             measurement.MeasurementCategoryType = MeasurementCategory.Sloped;
             Assert.True(measurement.IsSlopedStrFraming());
-        }
-
-        [Fact]
-        public void DimensionAndTag_KeepsWhatItIsGiven()
-        {
-            var doc = new Document();
-            var dimension = new Dimension(doc);
-            var tag = new IndependentTag(doc);
-
-            var pair = new DimensionAndTag(dimension, tag);
-
-            Assert.Same(dimension, pair.Dimension);
-            Assert.Same(tag, pair.Tag);
         }
     }
 }

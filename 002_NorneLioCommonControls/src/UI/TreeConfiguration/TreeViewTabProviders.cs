@@ -66,28 +66,21 @@ namespace NorneLio.CommonControls.UI.TreeConfiguration.Classes
     {
         public TreeViewNodeProvider(string name, ObservableCollectionEx<ITreeViewTabProvider> tabsProvider, string tag)
         {
-            Name = name;
             TabsProvider = tabsProvider;
-            TAG = tag;
         }
 
-        public string Name { get; }
-        public string TAG { get; }
         public string ImageResourceName { get; set; }
         public ObservableCollectionEx<ITreeViewTabProvider> TabsProvider { get; }
     }
 
     /// <summary>
-    /// The view model of a settings tree window: the settings it edits and the tree's nodes.
+    /// The view model of a settings tree window and the tree's nodes.
     /// </summary>
     public class TreeWindowVM : ViewModelBase
     {
         public TreeWindowVM(object settings)
         {
-            Settings = settings;
         }
-
-        public object Settings { get; }
 
         public ObservableCollection<object> TreeNodes { get; } = new ObservableCollection<object>();
     }
