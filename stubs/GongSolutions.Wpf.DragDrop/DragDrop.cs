@@ -21,16 +21,22 @@ namespace GongSolutions.Wpf.DragDrop
 
         private static void OnIsDragSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (d is ItemsControl list && (bool)e.NewValue)
-                list.PreviewMouseMove += StartDrag;
+            if (d is ItemsControl list)
+            {
+                list.PreviewMouseMove -= StartDrag;
+                if ((bool)e.NewValue)
+                    list.PreviewMouseMove += StartDrag;
+            }
         }
 
         private static void OnIsDropTargetChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (d is ItemsControl list && (bool)e.NewValue)
+            if (d is ItemsControl list)
             {
-                list.AllowDrop = true;
-                list.Drop += DropItem;
+                list.AllowDrop = (bool)e.NewValue;
+                list.Drop -= DropItem;
+                if ((bool)e.NewValue)
+                    list.Drop += DropItem;
             }
         }
 
@@ -52,8 +58,9 @@ namespace GongSolutions.Wpf.DragDrop
             object target = ItemAt(list, (DependencyObject)e.OriginalSource);
             if (list.ItemsSource is IList items && items.Contains(item) && target != null && target != item)
             {
+                int index = items.IndexOf(target);
                 items.Remove(item);
-                items.Insert(items.IndexOf(target), item);
+                items.Insert(index, item);
             }
         }
     }

@@ -1,11 +1,10 @@
-// Stand-in for the XAML behaviors library: the Interaction.Triggers attached collection, an
-// EventTrigger by event name and the sound action, mapped to the library's XML namespace.
+// Stand-in for the XAML behaviors library: the Interaction.Triggers attached collection and an
+// EventTrigger by event name, mapped to the library's XML namespace.
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Markup;
 
 [assembly: XmlnsDefinition("http://schemas.microsoft.com/xaml/behaviors", "Microsoft.Xaml.Behaviors")]
-[assembly: XmlnsDefinition("http://schemas.microsoft.com/xaml/behaviors", "Microsoft.Xaml.Behaviors.Media")]
 
 namespace Microsoft.Xaml.Behaviors
 {
@@ -34,12 +33,5 @@ namespace Microsoft.Xaml.Behaviors
             }
             return triggers;
         }
-    }
-}
-
-namespace Microsoft.Xaml.Behaviors.Media
-{
-    public class PlaySoundAction
-    {
     }
 }

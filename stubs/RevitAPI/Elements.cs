@@ -17,10 +17,7 @@ namespace Autodesk.Revit.DB
     public enum StorageType
     {
         None,
-        Integer,
-        Double,
-        String,
-        ElementId
+        Integer
     }
 
     public class ElementId
@@ -70,6 +67,8 @@ namespace Autodesk.Revit.DB
             return new ElementId(_elements.Count);
         }
 
+        internal void Remove(Element element) => _elements.Remove(element);
+
         public Element GetElement(ElementId id) => _elements.FirstOrDefault(e => e.Id.Equals(id));
     }
 
@@ -112,26 +111,29 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class Dimension : Element
+    public class Dimension
     {
-        private Dimension(Document document) : base(document)
-        {
-        }
     }
 
-    public class IndependentTag : Element
+    public class IndependentTag
     {
-        private IndependentTag(Document document) : base(document)
-        {
-        }
     }
 
-    /// <summary>A view's name is unique in its document: taking one that another view has throws.</summary>
+    /// <summary>A view's name is unique in its document: taking one that another view has throws,
+    /// and a view refused its name is not kept in the document.</summary>
     public class View : Element
     {
         public View(Document document, string name) : base(document)
         {
-            Name = name;
+            try
+            {
+                Name = name;
+            }
+            catch
+            {
+                document.Remove(this);
+                throw;
+            }
         }
 
         public override string Name
@@ -164,8 +166,6 @@ namespace Autodesk.Revit.DB
         private readonly List<Reference> _references = new List<Reference>();
 
         public bool IsEmpty => _references.Count == 0;
-
-        public void Append(Reference reference) => _references.Add(reference);
     }
 
     public class FilteredElementCollector

@@ -52,7 +52,8 @@ namespace Autodesk.Revit.DB
         /// <summary>End point 0 or 1; an unbound curve has none and throws.</summary>
         public abstract XYZ GetEndPoint(int index);
 
-        /// <summary>The point at a normalized parameter, 0..1 between the ends.</summary>
+        /// <summary>The point at a normalized parameter (0..1 between the ends), or at a raw one (the
+        /// length from the start).</summary>
         public abstract XYZ Evaluate(double parameter, bool normalized);
     }
 
@@ -96,6 +97,8 @@ namespace Autodesk.Revit.DB
 
         public override XYZ Evaluate(double parameter, bool normalized)
         {
+            if (!normalized)
+                return Origin + Direction * parameter;
             if (!IsBound)
                 throw new InvalidOperationException("An unbound curve has no normalized parameter.");
             return _start + (_end - _start) * parameter;
@@ -110,15 +113,6 @@ namespace Autodesk.Revit.DB
     {
         public Rectangle(int left, int top, int right, int bottom)
         {
-            Left = left;
-            Top = top;
-            Right = right;
-            Bottom = bottom;
         }
-
-        public int Left { get; }
-        public int Top { get; }
-        public int Right { get; }
-        public int Bottom { get; }
     }
 }

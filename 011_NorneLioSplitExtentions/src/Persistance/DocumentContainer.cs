@@ -1,6 +1,6 @@
 namespace NorneLio.SplitExtentions.Persistance
 {
-    public class DocumentContainer
-    {
-    }
+  public class DocumentContainer
+  {
+  }
 }

@@ -1,8 +1,8 @@
-using System;
-using System.Windows.Input;
-
 namespace NorneLio.Wpf.Extensions.Base
 {
+    using System;
+    using System.Windows.Input;
+
     /// <summary>
     /// A command that always can run and hands its parameter to the action.
     /// </summary>

@@ -1,7 +1,7 @@
-using System;
-
 namespace NorneLio.Wpf.Extensions.Base
 {
+    using System;
+
     /// <summary>
     /// The protocol between a window and its view model: the window calls ViewLoaded once it is
     /// loaded, asks CanClose before it closes, and closes itself when the view model raises Close

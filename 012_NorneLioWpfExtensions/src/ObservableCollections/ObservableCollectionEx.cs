@@ -1,8 +1,8 @@
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-
 namespace NorneLio.Wpf.Extensions.ObservableCollections
 {
+    using System.Collections.ObjectModel;
+    using System.ComponentModel;
+
     /// <summary>
     /// An observable collection that also tells when a property of one of its items changes.
     /// </summary>

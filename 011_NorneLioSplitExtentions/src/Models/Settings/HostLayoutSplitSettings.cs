@@ -1,6 +1,6 @@
 namespace NorneLio.SplitExtentions.Models.Settings
 {
-    public class HostLayoutSplitSettings
-    {
-    }
+  public class HostLayoutSplitSettings
+  {
+  }
 }

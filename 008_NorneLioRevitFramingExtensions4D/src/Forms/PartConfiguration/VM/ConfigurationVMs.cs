@@ -3,8 +3,4 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
     public class SheathingConfigurationVM
     {
     }
-
-    public class AdvancedConfigVM
-    {
-    }
 }

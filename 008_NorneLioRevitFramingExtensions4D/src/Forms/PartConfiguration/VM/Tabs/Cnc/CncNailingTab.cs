@@ -1,4 +1,5 @@
 using NorneLio.CommonControls.UI.TreeConfiguration.Classes;
+using NorneLio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using NorneLio.Revit.FramingExtensions4D.Classes.Utils;
 using NorneLio.Wpf.Extensions.EventsHandlers.WeakAction;
 using System.ComponentModel;

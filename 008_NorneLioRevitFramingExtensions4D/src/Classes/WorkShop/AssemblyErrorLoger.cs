@@ -2,14 +2,6 @@ using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using NorneLio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 
-namespace NorneLio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport
-{
-    public enum ReportItemType
-    {
-        Error
-    }
-}
-
 namespace NorneLio.WorkshopDrawings.Assembly.Log
 {
     /// <summary>

@@ -4,13 +4,6 @@ using NorneLio.Wpf.Extensions.Base;
 using NorneLio.Wpf.Extensions.EventsHandlers.WeakAction;
 using NorneLio.Wpf.Extensions.ObservableCollections;
 
-namespace NorneLio.CommonControls.UI.TreeConfiguration.Classes.Interfaces
-{
-    public interface ITreeViewTabProvider
-    {
-    }
-}
-
 namespace NorneLio.CommonControls.UI.TreeConfiguration.Classes
 {
     /// <summary>
@@ -66,8 +59,13 @@ namespace NorneLio.CommonControls.UI.TreeConfiguration.Classes
     {
         public TreeViewNodeProvider(string name, ObservableCollectionEx<ITreeViewTabProvider> tabsProvider, string tag)
         {
+            Name = name;
             TabsProvider = tabsProvider;
+            TAG = tag;
         }
+
+        public string Name { get; }
+        public string TAG { get; }
 
         public string ImageResourceName { get; set; }
         public ObservableCollectionEx<ITreeViewTabProvider> TabsProvider { get; }

@@ -16,21 +16,3 @@ namespace NorneLio.GeometryAnalyzer.GeometryParsers.CutParsing.Interfaces
         List<CutInfo> CollectPossibleCuts(IParsedElement parsedElement, List<FaceInfo> allFacesCur);
     }
 }
-
-namespace NorneLio.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
-{
-    public interface IParsedElement
-    {
-    }
-}
-
-namespace NorneLio.GeometryAnalyzer.Models
-{
-    public class CutInfo
-    {
-    }
-
-    public class FaceInfo
-    {
-    }
-}

@@ -25,12 +25,3 @@ namespace NorneLio.BimCore.Models.Parameters
         public bool IsReadOnly { get; set; }
     }
 }
-
-namespace NorneLio.BimCore.Enums
-{
-    public enum ParameterSource
-    {
-        Element,
-        Application
-    }
-}

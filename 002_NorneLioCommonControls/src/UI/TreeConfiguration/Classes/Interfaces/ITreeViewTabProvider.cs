@@ -1,0 +1,6 @@
+namespace NorneLio.CommonControls.UI.TreeConfiguration.Classes.Interfaces
+{
+    public interface ITreeViewTabProvider
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace NorneLio.Revit.FramingExtensions4D.Classes.DataClasses.Profile
+{
+    public class ProfileSegment
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace NorneLio.Revit.FramingExtensions4D.Classes.Framing.CustomJoins
+{
+    public class CustomJoinItemAnalyzed
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace NorneLio.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model
+{
+    public class CustomConnectionBase
+    {
+    }
+}

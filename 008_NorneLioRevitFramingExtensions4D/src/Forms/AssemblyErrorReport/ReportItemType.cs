@@ -1,0 +1,7 @@
+namespace NorneLio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport
+{
+    public enum ReportItemType
+    {
+        Error
+    }
+}

@@ -1,0 +1,6 @@
+namespace NorneLio.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedElement
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace NorneLio.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+
+    public class FaceInfo
+    {
+    }
+}

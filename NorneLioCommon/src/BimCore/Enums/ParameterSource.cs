@@ -1,0 +1,8 @@
+namespace NorneLio.BimCore.Enums
+{
+    public enum ParameterSource
+    {
+        Element,
+        Application
+    }
+}

@@ -1,0 +1,6 @@
+namespace NorneLio.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}
