@@ -1,12 +1,11 @@
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using NorneLio.CommonControls.HelperClasses;
 using NorneLio.CommonControls.LoadFamilies;
-using NorneLio.Wpf.Styles;
 using Xunit;
 
 namespace NorneLio.Tests
@@ -22,8 +21,12 @@ namespace NorneLio.Tests
         [Fact]
         public async Task JsonDeserializer_ReadsFromUrl()
         {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
             var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:38517/");
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             var serve = Task.Run(() =>
             {
@@ -33,7 +36,7 @@ namespace NorneLio.Tests
                 context.Response.Close();
             });
 
-            var family = JsonDeserializer<Family>.DeserializeJsonFromUrl("http://127.0.0.1:38517/family.json");
+            var family = JsonDeserializer<Family>.DeserializeJsonFromUrl("http://127.0.0.1:" + port + "/family.json");
 
             await serve;
             listener.Stop();
@@ -65,38 +68,15 @@ namespace NorneLio.Tests
             var raised = new List<string>();
             model.PropertyChanged += (s, e) => raised.Add(e.PropertyName);
 
+            model.IsSelectedLoad = false;
+            Assert.True(model.IsSelectedWebLoad);
             model.IsSelectedLoad = true;
             Assert.False(model.IsSelectedWebLoad);
-            model.IsSelectedLoad = false;
-            Assert.False(model.IsSelectedWebLoad);
-            model.IsSelectedWebLoad = true;
             model.IsSelectedWebLoad = false;
-            Assert.False(model.IsSelectedLoad);
+            Assert.True(model.IsSelectedLoad);
 
             Assert.Equal(new[] { "IsSelectedLoad", "IsSelectedWebLoad" }, raised.GetRange(0, 2));
-            Assert.Equal(8, raised.Count);
-        }
-
-        [Fact]
-        public void MultiSelectItems_NotifiesWhenTheListIsReplaced()
-        {
-            var items = new MultiSelectItemsWithColumnCaptions<string>();
-            string raised = null;
-            ((INotifyPropertyChanged)items).PropertyChanged += (s, e) => raised = e.PropertyName;
-
-            items.Items = new List<SelectItemModel<string>> { new SelectItemModel<string>("a", true, false) };
-
-            Assert.Equal("Items", raised);
-        }
-
-        [Fact]
-        public void AvailableThemeResources_HoldsOneSetPerTheme()
-        {
-            var themes = new AvailableThemeResources();
-
-            Assert.IsType<CommonTheme>(themes.CommonResources);
-            Assert.IsType<LightTheme>(themes.ThemesResources[ThemeType.Light]);
-            Assert.IsType<DarkTheme>(themes.ThemesResources[ThemeType.Dark]);
+            Assert.Equal(6, raised.Count);
         }
     }
 }

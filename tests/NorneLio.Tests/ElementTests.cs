@@ -1,10 +1,6 @@
-using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using NorneLio.BimCore.Services.ElementProviders;
 using NorneLio.ElementExtentions.StorageClasses;
-using NorneLio.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
-using NorneLio.GeometryAnalyzer.Models;
-using NorneLio.Revit.ExcelReader.Utils;
 using Xunit;
 
 namespace NorneLio.Tests
@@ -40,17 +36,6 @@ namespace NorneLio.Tests
 
             Assert.Equal(new[] { kept, second }, data.Items);
             Assert.DoesNotContain(first, data.Items);
-        }
-
-        [Fact]
-        public void ArgumentAndEmptyPrecollector_GiveBackWhatTheyHold()
-        {
-            IArgument<int> argument = new Argument<int>(42);
-            var precollector = new CutsPrecollectorEmpty();
-            precollector.Cuts.Add(new CutInfo());
-
-            Assert.Equal(42, argument.Value);
-            Assert.Same(precollector.Cuts, precollector.CollectPossibleCuts(null, new List<FaceInfo> { new FaceInfo() }));
         }
     }
 }

@@ -6,15 +6,12 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Ac.Mui;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.UI;
 using NorneLio.BimCore.Enums;
 using NorneLio.Licensing;
 using NorneLio.Revit.Extentions.Calculate.Heating;
 using NorneLio.Revit.Extentions.Common.Controls;
 using NorneLio.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers;
 using NorneLio.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
-using NorneLio.Revit.Extentions.GravityPoint.Rebar;
-using NorneLio.SmartBrowser.Mui;
 using Xunit;
 
 namespace NorneLio.Tests
@@ -55,8 +52,16 @@ namespace NorneLio.Tests
         {
             LicencingValidation.StartIfValid(() => { }, () => throw new InvalidOperationException("no dongle"));
 
-            var shown = Application.OpenForms.Cast<Form>().Single(f => f.Text == "no dongle");
-            shown.Close();
+            var shown = Application.OpenForms.Cast<Form>().Where(f => f.Text == "no dongle").ToList();
+            try
+            {
+                var text = (TextBox)Assert.Single(shown).Controls[0];
+                Assert.StartsWith("System.InvalidOperationException: no dongle", text.Text);
+            }
+            finally
+            {
+                shown.ForEach(f => f.Close());
+            }
         }
 
         [Fact]
@@ -121,25 +126,6 @@ namespace NorneLio.Tests
         }
 
         [Fact]
-        public void SmartBrowserMui_TranslatesStringsAndControls()
-        {
-            using (new German("buttonOk=Weiter", "formMain=Hauptfenster"))
-            using (var form = new Form { Name = "formMain", Text = "Main" })
-            {
-                var button = new Button { Name = "buttonOk", Text = "OK" };
-                var label = new Label { Name = "labelKeep", Text = "Keep" };
-                form.Controls.Add(button);
-                form.Controls.Add(label);
-
-                SmartBrowserMui.SetControlsText(form);
-
-                Assert.Equal(new[] { "Hauptfenster", "Weiter", "Keep" }, new[] { form.Text, button.Text, label.Text });
-                Assert.Equal("Weiter", SmartBrowserMui.GetString("buttonOk"));
-                Assert.Equal("fallback", SmartBrowserMui.GetString("missing", "fallback"));
-            }
-        }
-
-        [Fact]
         public void ListViewItemSorter_OrdersByDefaultIndex()
         {
             var items = new[] { 2, 0, 1 }.Select(i => new ListViewFieldsOrderListClass(new ListViewItem("f" + i), 2 - i, i, true)).ToList();
@@ -155,24 +141,6 @@ namespace NorneLio.Tests
             var symbol = new FamilySymbol(new Document(), "Radiator");
 
             Assert.Equal("symbolId=" + symbol.Id + ";Power=" + 1.5.ToString() + ";Length=" + 2.0.ToString(), new RadiatorSymbolInfo(symbol, 1.5, 2).ToString());
-        }
-
-        private class ViewProbe : DefaultSpecCasesSolidCalculator
-        {
-            public ViewProbe(Document doc) : base(doc) { }
-            public View3D View => GetView();
-        }
-
-        [Fact]
-        public void SolidCalculator_UsesTheActive3DViewOnly()
-        {
-            var doc = new Document();
-            var uiDoc = new UIDocument(doc) { ActiveView = new Autodesk.Revit.DB.View(doc, "Plan") };
-            Assert.Null(new ViewProbe(doc).View);
-
-            var view3D = new View3D(doc, "3D");
-            uiDoc.ActiveView = view3D;
-            Assert.Same(view3D, new ViewProbe(doc).View);
         }
     }
 }

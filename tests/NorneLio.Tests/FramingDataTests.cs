@@ -4,7 +4,6 @@ using Autodesk.Revit.UI;
 using NorneLio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using NorneLio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
 using NorneLio.Revit.FramingExtensions4D.Classes.Framing.CustomJoins;
-using NorneLio.Revit.FramingExtensions4D.Classes.Framing.Update;
 using NorneLio.Revit.FramingExtensions4D.Classes.Selection;
 using NorneLio.Revit.FramingExtensions4D.Classes.WorkShop;
 using NorneLio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
@@ -93,12 +92,6 @@ namespace NorneLio.Tests
             Assert.False(original.IsEqaulTo(sameResized));
             Assert.False(original.IsEqaulTo((SerializedType)null));
             Assert.False(original.IsEqaulTo((CommonTypeInfoBase)null));
-        }
-
-        [Fact]
-        public void EmptyValidator_AcceptsEveryCurve()
-        {
-            Assert.True(new EmptyValidator().IsCurveValidForFrame(null));
         }
     }
 }

@@ -96,7 +96,10 @@ namespace NorneLio.Tests
         {
             var vm = new SmartAssembliesTreeWindowVM(new SmartAssembliesSettingsVM());
 
-            Assert.Equal(new[] { 6, 1, 1, 1 }, vm.TreeNodes.Cast<TreeViewNodeProvider>().Select(n => n.TabsProvider.Count));
+            var nodes = vm.TreeNodes.Cast<TreeViewNodeProvider>();
+            Assert.Equal(new[] { 6, 1, 1, 1 }, nodes.Select(n => n.TabsProvider.Count));
+            Assert.Equal(new[] { "Main Element Geometry/MainElementGeometry", "Smart Dimensions/SmartDimensions", "Dimensioning Priority & Notes/DimPriority", "Note Positioning/DimPriority" },
+                nodes.Select(n => n.Name + "/" + n.TAG));
             Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\OpeningsTLDC.png", Inner(vm, "Openings"));
             Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\NotePositioning.png", Inner(vm, "NotesPositioning"));
             Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\CommonDimensioning.png", Inner(vm, "CommonDimensioningInView"));
@@ -110,29 +113,30 @@ namespace NorneLio.Tests
             var priority = (DimensionPriorityTabProvider)((TreeViewNodeProvider)vm.TreeNodes[2]).TabsProvider[0];
 
             sas.PositioningRule = DimensionPositioningRules.NearestSide;
+            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\DimensioningRulesNS.png", Inner(vm, "DimensioningRules"));
             sas.JoinOpeningsInOneLine = true;
             sas.CutIsOpeningIfBiggerThen = 5;
             sas.JoinStandartCuts = true;
             sas.JoinStandartAndNonStandartCuts = true;
             sas.JoinNonStandartCuts = true;
-            sas.MainElementSplitOnEquality.SplitDimensionsOnEquality = true;
+            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\OpeningsNSJDO.png", Inner(vm, "Openings"));
+            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\StandartCutsNSJALL.png", Inner(vm, "StandartCuts"));
+            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\NonStandartCutsNSJ.png", Inner(vm, "NonStandartCuts"));
+
             sas.MainElementPriorities.Priorities.First(p => p.Item == MainElementSide.Back).IsSelected = true;
+            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\CommonDimensioningB.png", Inner(vm, "CommonDimensioningInView"));
+            sas.MainElementSplitOnEquality.SplitDimensionsOnEquality = true;
+            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\JointDimensionsJ.png", Inner(vm, "MESlitOnEquality"));
             sas.DimesnionPrioritys.Priority.First(p => p.Item == DimensionableItemType.SlopedEaves).IsSelected = true;
+            Assert.EndsWith("TabSide\\DimensionPrioritySideHE.png", priority.TabOutterImage);
+
             var notes = sas.DimesnionPrioritys.NotePositioningSettings;
             notes.NoteUnderlineTop = true;
             notes.JoinDimensionCorners = true;
             Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\NotePositioningC.png", Inner(vm, "NotesPositioning"));
             notes.PutNoteUnderlines = true;
             notes.NoteUnderlineRight = true;
-
-            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\DimensioningRulesNS.png", Inner(vm, "DimensioningRules"));
-            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\OpeningsNSJDO.png", Inner(vm, "Openings"));
-            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\StandartCutsNSJALL.png", Inner(vm, "StandartCuts"));
-            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\NonStandartCutsNSJ.png", Inner(vm, "NonStandartCuts"));
-            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\JointDimensionsJ.png", Inner(vm, "MESlitOnEquality"));
-            Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\CommonDimensioningB.png", Inner(vm, "CommonDimensioningInView"));
             Assert.Equal("..\\Resources\\Images\\SM\\Tabs\\NotePositioningTRC.png", Inner(vm, "NotesPositioning"));
-            Assert.EndsWith("TabSide\\DimensionPrioritySideHE.png", priority.TabOutterImage);
         }
     }
 }
