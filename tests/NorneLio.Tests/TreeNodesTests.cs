@@ -120,6 +120,7 @@ namespace NorneLio.Tests
             Assert.Equal("BattenWindowFraming_King_Studs", batten.GetPreviewImage("WindowFraming", StudType.KingStud));
             Assert.Equal("BattenWindowFraming_Sill", batten.GetPreviewImage("DoorFraming", StudType.SillStud));
             Assert.Equal(batten.DoorFraming.PreviewResourceImage, batten.GetPreviewImage("DoorFraming", StudType.VerticalStud));
+            Assert.Equal("FloorOpeningFrame", floor.GetPreviewImage("WindowFraming", StudType.VerticalStud));
             Assert.Equal("FloorNogging", floor.GetPreviewImage("Nogging", StudType.NoggingStud));
             Assert.Equal("FloorWallFraming_Bottom_Plate__Not_Cut", floor.GetPreviewImage("Bottom_Plate__Not_Cut", StudType.BottomStud));
             Assert.Equal("OpeningFrame", new TreeNodesInfoVM(FrameHostType.WallFrame).GetPreviewImage("Ridge", StudType.KingStud));

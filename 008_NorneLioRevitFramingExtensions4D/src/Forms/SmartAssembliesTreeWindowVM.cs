@@ -44,7 +44,6 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms
             // SettingsChangeed, so they trigger no image refresh here.
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
 
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
 
 

@@ -79,11 +79,11 @@ namespace NorneLio.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch
             {
-                
+                return false;
             }
 
-            // Also reached when the view is null, the combined name is blank, or an exception was
-            // swallowed, so true does not prove the rename happened.
+            // Also reached when the view is null or the combined name is blank, so true does not
+            // prove the rename happened.
             return true;
         }
     }
