@@ -29,22 +29,22 @@ namespace NorneLio.BimTreeCore.UI.Grouping
 
         private void ViewClosing(object sender, CancelEventArgs e)
         {
-            var pC = (ViewModelBase)DataContext;
-            if (!pC.CanClose(null))
+            var viewModel = (ViewModelBase)DataContext;
+            if (!viewModel.CanClose(null))
             {
                 e.Cancel = true;
                 return;
             }
             // Detached first so any Close event raised by CloseView does not reach this window,
             // which is already closing.
-            pC.Close -= CloseView;
-            pC.CloseView(true);
+            viewModel.Close -= CloseView;
+            viewModel.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
             // Setting DialogResult throws unless the window was opened with ShowDialog.
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((ViewModelBase)DataContext).Close -= CloseView;
             Close();
         }

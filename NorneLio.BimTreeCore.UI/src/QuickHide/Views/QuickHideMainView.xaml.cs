@@ -30,13 +30,13 @@ namespace NorneLio.BimTreeCore.UI.QuickHide.Views
             // event.
             if (bimModel.ParentView == null)
             {
-                ((QuickHideRepresenterModel)DataContext).ViewLoaded();
+                bimModel.ViewLoaded();
             }
         }
 
         private void MainView_Loaded(object sender, RoutedEventArgs e)
         {
-            if (((QuickHideRepresenterModel)DataContext) != null)
+            if (DataContext != null)
             {
                 ((QuickHideRepresenterModel)DataContext).ViewLoaded();
             }
@@ -48,24 +48,24 @@ namespace NorneLio.BimTreeCore.UI.QuickHide.Views
         
         private void ViewClosing(object sender, CancelEventArgs e)
         {
-            var reP = (ViewModelBaseWithUIValidation)this.DataContext;
-            if (!reP.CanClose(null))
+            var viewModel = (ViewModelBaseWithUIValidation)this.DataContext;
+            if (!viewModel.CanClose(null))
             {
                 e.Cancel = true;
                 return;
             }
-            reP.Close -= CloseView;
-            reP.CloseView(true);
+            viewModel.Close -= CloseView;
+            viewModel.CloseView(true);
         }
         
-        private void CloseView(bool b)
+        private void CloseView(bool dialogResult)
         {
             ((QuickHideRepresenterModel)DataContext).Close -= CloseView;
         }
             
             public void SetupDockablePane(DockablePaneProviderData data)
         {
-            data.FrameworkElement = this as FrameworkElement;
+            data.FrameworkElement = this;
 
             // Set initial size.
             data.FrameworkElement.Height = 500;
@@ -75,8 +75,7 @@ namespace NorneLio.BimTreeCore.UI.QuickHide.Views
             data.InitialState.DockPosition = DockPosition.Bottom;
 
             // Left, top, right, bottom: a 600 by 420 floating pane placed at 100,100.
-            Rectangle rect = new Rectangle(100, 100, 700, 520);
-            data.InitialState.SetFloatingRectangle(rect);
+            data.InitialState.SetFloatingRectangle(new Rectangle(100, 100, 700, 520));
             // The pane stays hidden until it is shown explicitly.
             data.VisibleByDefault = false;
         }
