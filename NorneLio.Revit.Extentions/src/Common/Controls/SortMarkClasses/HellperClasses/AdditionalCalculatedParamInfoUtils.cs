@@ -24,14 +24,12 @@ namespace NorneLio.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClass
         #region Methods
         public static ParamInfo ConstructByConfigurationParamInfo()
         {
-            ParamInfo paramInfo = new ParamInfo(ByConfigParamGuid, TranslationUtilities.GetText("globalCaptionParameterByConfiguration", "<Select Predefined Configuration with Parameter>"));
-            return paramInfo;
+            return new ParamInfo(ByConfigParamGuid, TranslationUtilities.GetText("globalCaptionParameterByConfiguration", "<Select Predefined Configuration with Parameter>"));
         }
 
         public static ParamInfo ConstructCreateSharedParamParamInfo()
         {
-            ParamInfo paramInfo = new ParamInfo(CreateSharedParamGuid, TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"));
-            return paramInfo;
+            return new ParamInfo(CreateSharedParamGuid, TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"));
         }
 
         /// <summary>
@@ -40,11 +38,10 @@ namespace NorneLio.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClass
         /// </summary>
         public static EaParamInfo ConstructCreateSharedParamParameterInfo()
         {
-            EaParamInfo paramInfo = new EaParamInfo(TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"), EaParamStorType.None)
+            return new EaParamInfo(TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"), EaParamStorType.None)
             {
                 Virtual = true, Uid = CreateSharedParamGuid
             };
-            return paramInfo;
         }
 
         /// <summary>
@@ -53,7 +50,7 @@ namespace NorneLio.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClass
         /// </summary>
         public static ParamInfo ConstructSortMarkNumberParameterData()
         {
-            ParamInfo paramData = new ParamInfo
+            return new ParamInfo
             {
                 Uid = CalculatedSortMarkParamGuid,
                 Name = TranslationUtilities.GetText("globalCaptionSortMarkNumber", "Sort Mark Number"),
@@ -61,7 +58,6 @@ namespace NorneLio.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClass
                 ParamStorageType = EaParamStorType.Integer,
                 IsReadOnly = true
             };
-            return paramData;
         }
 
         /// <summary>
