@@ -55,7 +55,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms
 
             // This runs after the subscriptions and ends with a first refresh, so the previews
             // match the current settings before any change arrives.
-            TestInit();
+            InitTreeNodes();
 
 
         }
@@ -64,7 +64,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms
         /// Adds four nodes in this order: main geometry with six tabs, smart dimensions, priority,
         /// and note positioning.
         /// </summary>
-        private void TestInit()
+        private void InitTreeNodes()
         {
             CommonDimensioningInViewTabProvider commonDimensioningTab = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider dimensionInView = new DimensioningRulesTabProvider();
@@ -74,7 +74,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms
             MeSlitOnEqualityTabProvider jointDimensions = new MeSlitOnEqualityTabProvider();
             SmartDimensioningTabProvider smartDimensioningTab = new SmartDimensioningTabProvider();
 
-            var MainElementFront = new TreeViewNodeProvider("Main Element Geometry", new ObservableCollectionEx<ITreeViewTabProvider>()
+            var mainElementGeometryNode = new TreeViewNodeProvider("Main Element Geometry", new ObservableCollectionEx<ITreeViewTabProvider>()
             {
                 commonDimensioningTab,
                 dimensionInView,
@@ -83,40 +83,40 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms
                 openingsTab,
                 jointDimensions
             },"MainElementGeometry");
-            MainElementFront.ImageResourceName =
+            mainElementGeometryNode.ImageResourceName =
                 "pack://application:,,,/NorneLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
 
-            var SmartDimensions = new TreeViewNodeProvider("Smart Dimensions",new ObservableCollectionEx<ITreeViewTabProvider>()
+            var smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions",new ObservableCollectionEx<ITreeViewTabProvider>()
                 {
                     smartDimensioningTab
                 },"SmartDimensions");
-            SmartDimensions.ImageResourceName =
+            smartDimensionsNode.ImageResourceName =
                 "pack://application:,,,/NorneLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
  
-            TreeNodes.Add(MainElementFront);
-            TreeNodes.Add(SmartDimensions);
+            TreeNodes.Add(mainElementGeometryNode);
+            TreeNodes.Add(smartDimensionsNode);
 
 
             DimensionPriorityTabProvider dimensionPriorityProvider = new DimensionPriorityTabProvider();
-            var DimensionPriorityProvider = new TreeViewNodeProvider("Dimensioning Priority & Notes", new ObservableCollectionEx<ITreeViewTabProvider>()
+            var dimensionPriorityNode = new TreeViewNodeProvider("Dimensioning Priority & Notes", new ObservableCollectionEx<ITreeViewTabProvider>()
             {
                 dimensionPriorityProvider,
             },"DimPriority");
-            DimensionPriorityProvider.ImageResourceName =
+            dimensionPriorityNode.ImageResourceName =
                 "pack://application:,,,/NorneLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
 
-            TreeNodes.Add(DimensionPriorityProvider);
+            TreeNodes.Add(dimensionPriorityNode);
 
 
             NotePositioningTabProvider dimensionNotesProvider = new NotePositioningTabProvider();
-            var DimensionNotesProvider = new TreeViewNodeProvider("Note Positioning", new ObservableCollectionEx<ITreeViewTabProvider>()
+            var notePositioningNode = new TreeViewNodeProvider("Note Positioning", new ObservableCollectionEx<ITreeViewTabProvider>()
             {
                 dimensionNotesProvider,
             },"DimPriority");
-            DimensionNotesProvider.ImageResourceName =
+            notePositioningNode.ImageResourceName =
                 "pack://application:,,,/NorneLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
 
-            TreeNodes.Add(DimensionNotesProvider);
+            TreeNodes.Add(notePositioningNode);
 
             // The null arguments are fine because the handler ignores them. This call seeds every
             // tab's images from SAS.
@@ -137,13 +137,13 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms
                 // throws, and the outer catch then skips every node after it.
                 foreach (TreeViewNodeProvider provider in TreeNodes)
                 {
-                    foreach (ITreeViewTabProvider prvProvider in provider.TabsProvider)
+                    foreach (ITreeViewTabProvider tab in provider.TabsProvider)
                     {
                         // Each tab has its own try, so one failing tab does not stop the others
                         // from refreshing.
                         try
                         {
-                            prvProvider.GetType().GetMethod("RefreshTabImages")?.Invoke(prvProvider, new object[] { SAS });
+                            tab.GetType().GetMethod("RefreshTabImages")?.Invoke(tab, new object[] { SAS });
                         }
                         catch
                         {

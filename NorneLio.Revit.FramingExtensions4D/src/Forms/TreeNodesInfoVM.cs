@@ -342,8 +342,6 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms {
             info.Nogging.PreviewResourceImage = floorTag + info.Nogging.PreviewResourceImage;
             info.Nogging2.PreviewResourceImage = floorTag + info.Nogging2.PreviewResourceImage;
             info.VerticalNogging.PreviewResourceImage = floorTag + info.VerticalNogging.PreviewResourceImage;
-            // Brace keeps its unprefixed preview key "Bracing".
-            info.Brace.PreviewResourceImage = info.Brace.PreviewResourceImage;
             return info;
         }
 
@@ -405,8 +403,6 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms {
             info.Nogging.PreviewResourceImage = roofTag + info.Nogging.PreviewResourceImage;
             info.Nogging2.PreviewResourceImage = roofTag + info.Nogging2.PreviewResourceImage;
             info.VerticalNogging.PreviewResourceImage = roofTag + info.VerticalNogging.PreviewResourceImage;
-            // Brace keeps its unprefixed preview key, as in the floor layout.
-            info.Brace.PreviewResourceImage = info.Brace.PreviewResourceImage;
             return info;
         }
 
@@ -579,7 +575,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms {
                 info.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
                 info.VerticalNogging.ResourceImage = $"pack://application:,,,/NorneLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{hostTag}_Flooring\\FLFlooring.png";
                  //Tree nodes Info
-                info.Nogging2.DisplayName = $"Flooring";
+                info.Nogging2.DisplayName = "Flooring";
                 info.Brace.ResourceImage = $"pack://application:,,,/NorneLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{hostTag}_Flooring\\Bracing.png";
                 info.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 info.WallFraming.IsVisible = true;
@@ -708,7 +704,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms {
                 info.VerticalNogging.ResourceImage = $"pack://application:,,,/NorneLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{hostTag}Frame\\ContinuousNoging.png";
                 info.Brace.ResourceImage = $"pack://application:,,,/NorneLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{hostTag}_Batten\\Bracing.png";
                 info.CommonSettings.PreviewResourceImage = "BattenWallFrame";
-                info.Nogging.DisplayName = $"Batten";
+                info.Nogging.DisplayName = "Batten";
                 // Replaces the "BattenOpeningFrame" previews set above for these three
                 // connections.
                 info.LConnection.PreviewResourceImage = "BattenFreeEnd";
@@ -751,30 +747,30 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms {
         /// instances then share the same TreeNodeInfoVM objects, so later edits through either one
         /// show in both. A null target is ignored.
         /// </summary>
-        public void SetTo(TreeNodesInfoVM TreeInfo) {
-            if (TreeInfo != null) {
-                TreeInfo.Ct = Ct;
-                TreeInfo.Ft = Ft;
-                TreeInfo.CommonSettings = CommonSettings;
-                TreeInfo.WallFraming = WallFraming;
-                TreeInfo.WindowFraming = WindowFraming;
-                TreeInfo.DoorFraming = DoorFraming;
-                TreeInfo.OpeningFraming = OpeningFraming;
-                TreeInfo.LConnection = LConnection;
-                TreeInfo.TConnection = TConnection;
-                TreeInfo.FConnection = FConnection;
-                TreeInfo.VConnection = VConnection;
-                TreeInfo.Ridge = Ridge;
-                TreeInfo.Nogging = Nogging;
-                TreeInfo.Nogging2 = Nogging2;
-                TreeInfo.VerticalNogging = VerticalNogging;
-                TreeInfo.Brace = Brace;
-                TreeInfo.CutOpenings = CutOpenings;
-                TreeInfo.HorAdditionalElements = HorAdditionalElements;
-                TreeInfo.VerAdditionalElements = VerAdditionalElements;
-                TreeInfo.VertHolesElements = VertHolesElements;
-                TreeInfo.DetailsOnHorElements = DetailsOnHorElements;
-                TreeInfo.DetailsOnStud = DetailsOnStud;
+        public void SetTo(TreeNodesInfoVM treeInfo) {
+            if (treeInfo != null) {
+                treeInfo.Ct = Ct;
+                treeInfo.Ft = Ft;
+                treeInfo.CommonSettings = CommonSettings;
+                treeInfo.WallFraming = WallFraming;
+                treeInfo.WindowFraming = WindowFraming;
+                treeInfo.DoorFraming = DoorFraming;
+                treeInfo.OpeningFraming = OpeningFraming;
+                treeInfo.LConnection = LConnection;
+                treeInfo.TConnection = TConnection;
+                treeInfo.FConnection = FConnection;
+                treeInfo.VConnection = VConnection;
+                treeInfo.Ridge = Ridge;
+                treeInfo.Nogging = Nogging;
+                treeInfo.Nogging2 = Nogging2;
+                treeInfo.VerticalNogging = VerticalNogging;
+                treeInfo.Brace = Brace;
+                treeInfo.CutOpenings = CutOpenings;
+                treeInfo.HorAdditionalElements = HorAdditionalElements;
+                treeInfo.VerAdditionalElements = VerAdditionalElements;
+                treeInfo.VertHolesElements = VertHolesElements;
+                treeInfo.DetailsOnHorElements = DetailsOnHorElements;
+                treeInfo.DetailsOnStud = DetailsOnStud;
             }
         }
 
@@ -784,99 +780,99 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms {
         /// first tab with a given TAG is updated. A TAG with no tab gives null, which the private
         /// overload skips.
         /// </summary>
-        internal void SetTo(ObservableCollectionEx<NameIRuleParameterProviderExtended> TreeTabs) {
+        internal void SetTo(ObservableCollectionEx<NameIRuleParameterProviderExtended> treeTabs) {
             try {
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "CommonSettings"), CommonSettings);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "CommonSettings"), CommonSettings);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "WallFraming"), WallFraming);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "WallFraming"), WallFraming);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "WindowFraming"), WindowFraming);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "WindowFraming"), WindowFraming);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DoorFraming"), DoorFraming);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "DoorFraming"), DoorFraming);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "OpeningFraming"), OpeningFraming);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "OpeningFraming"), OpeningFraming);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "LConnection"), LConnection);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "LConnection"), LConnection);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "TConnection"), TConnection);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "TConnection"), TConnection);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "FConnection"), FConnection);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "FConnection"), FConnection);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VConnection"), VConnection);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VConnection"), VConnection);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Ridge"), Ridge);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Ridge"), Ridge);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Nogging"), Nogging);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Nogging"), Nogging);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Nogging2"), Nogging2);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Nogging2"), Nogging2);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerticalNogging"), VerticalNogging);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VerticalNogging"), VerticalNogging);
                 }
                 catch { }
                 try {
                     // Bridging tabs take their values from the nogging nodes, so Bridging and
                     // Nogging show the same caption and icon. Bridging2 maps to Nogging2 in the
                     // same way.
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Bridging"), Nogging);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Bridging"), Nogging);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Bridging2"), Nogging2);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Bridging2"), Nogging2);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "CutOpenings"), CutOpenings);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "CutOpenings"), CutOpenings);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Brace"), Brace);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "Brace"), Brace);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "HorAdditionalElements"), HorAdditionalElements);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "HorAdditionalElements"), HorAdditionalElements);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerAdditionalElements"), VerAdditionalElements);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VerAdditionalElements"), VerAdditionalElements);
                 }
                 catch { }
                 try {
                     // The tab TAG is "VerHoleElements", while the node property is
                     // VertHolesElements. Renaming either side breaks this match.
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerHoleElements"), VertHolesElements);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "VerHoleElements"), VertHolesElements);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DetailsOnHorElements"), DetailsOnHorElements);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "DetailsOnHorElements"), DetailsOnHorElements);
                 }
                 catch { }
                 try {
-                    SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DetailsOnStud"), DetailsOnStud);
+                    SetTo(treeTabs.FirstOrDefault(x => x.TAG == "DetailsOnStud"), DetailsOnStud);
                 }
                 catch { }
             }

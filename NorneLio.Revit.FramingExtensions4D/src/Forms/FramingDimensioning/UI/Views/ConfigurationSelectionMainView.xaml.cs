@@ -27,7 +27,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             this.DataContext = viewModel;
             // Its handler casts DataContext to ConfigurationSelectionMainViewModel, so the view
             // model passed in must be of that type.
-            viewModel.Close += new System.Action<bool>(this.CloseView);
+            viewModel.Close += this.CloseView;
             this.Closing += this.ViewClosing;
         }
 
@@ -37,7 +37,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// </summary>
         private void ViewClosing(object sender, CancelEventArgs e)
         {
-            ((ConfigurationSelectionMainViewModel)this.DataContext).Close -= new System.Action<bool>(this.CloseView);
+            ((ConfigurationSelectionMainViewModel)this.DataContext).Close -= this.CloseView;
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// </summary>
         private void CloseView(bool result)
         {
-            ((ConfigurationSelectionMainViewModel)this.DataContext).Close -= new System.Action<bool>(this.CloseView);
+            ((ConfigurationSelectionMainViewModel)this.DataContext).Close -= this.CloseView;
             this.DialogResult = result;
             this.Close();
         }

@@ -22,7 +22,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             this.InitializeComponent();
             viewInitializer.InitializeView(this);
             this.DataContext = viewModel;
-            viewModel.Close += new System.Action<bool>(this.CloseView);
+            viewModel.Close += this.CloseView;
             this.Closing += this.ViewClosing;
         }
 
@@ -35,7 +35,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             // The handler detaches itself first so that the view model's CloseView(false) cannot
             // bring it back in.
             this.Closing -= this.ViewClosing;
-            ((ConfigurationSettingsMainViewModel)this.DataContext).Close -= new System.Action<bool>(this.CloseView);
+            ((ConfigurationSettingsMainViewModel)this.DataContext).Close -= this.CloseView;
             ((ConfigurationSettingsMainViewModel)this.DataContext).CloseView(false);
             this.DialogResult = false;
             this.DataContext = null;
@@ -49,7 +49,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         {
             this.Closing -= this.ViewClosing;
 
-            ((ConfigurationSettingsMainViewModel)this.DataContext).Close -= new System.Action<bool>(this.CloseView);
+            ((ConfigurationSettingsMainViewModel)this.DataContext).Close -= this.CloseView;
             this.DialogResult = result;
             this.Close();
         }

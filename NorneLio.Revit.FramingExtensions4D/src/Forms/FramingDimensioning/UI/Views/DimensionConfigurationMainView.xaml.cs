@@ -27,7 +27,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             viewInitializer.InitializeView(this);
             this.DataContext = viewModel;
             this.Loaded += this.Load;
-            viewModel.Close += new System.Action<bool>(this.CloseView);
+            viewModel.Close += this.CloseView;
             this.Closing += this.ViewClosing;
         }
 
@@ -40,7 +40,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             // The handler detaches itself first so that the view model's CloseView(false) cannot
             // bring it back in.
             this.Closing -= this.ViewClosing;
-            ((ViewModels.DimensionConfigurationMainViewModel)this.DataContext).Close -= new Action<bool>(this.CloseView);
+            ((ViewModels.DimensionConfigurationMainViewModel)this.DataContext).Close -= this.CloseView;
             ((ViewModels.DimensionConfigurationMainViewModel)this.DataContext).CloseView(false);
             this.DialogResult = false;
             this.DataContext = null;
@@ -53,7 +53,7 @@ namespace NorneLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         private void CloseView(bool result)
         {
             this.Closing -= this.ViewClosing;
-            ((ViewModels.DimensionConfigurationMainViewModel)this.DataContext).Close -= new Action<bool>(this.CloseView);
+            ((ViewModels.DimensionConfigurationMainViewModel)this.DataContext).Close -= this.CloseView;
             this.DialogResult = result;
             this.Close();
         }

@@ -5,9 +5,9 @@ using System.ComponentModel;
 namespace NorneLio.Revit.FramingExtensions4D
 {
     /// <summary>
-    /// Логика взаимодействия для UserControl1.xaml
+    /// Логика взаимодействия для FrameEndTypeWindow.xaml
     /// </summary>
-    public partial class UserControl1 : Window, INotifyPropertyChanged
+    public partial class FrameEndTypeWindow : Window, INotifyPropertyChanged
     {
         /// <summary>
         /// The setter raises PropertyChanged every time, even when the value does not change.
@@ -27,7 +27,7 @@ namespace NorneLio.Revit.FramingExtensions4D
 
         FrameEndType _endType = FrameEndType._0Y2X;
 
-        public UserControl1()
+        public FrameEndTypeWindow()
         {
             InitializeComponent();
         }
