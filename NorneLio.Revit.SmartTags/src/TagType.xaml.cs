@@ -9,7 +9,7 @@ namespace NorneLio.Revit.SmartTags.Views
     {
         public TagType()
         {
-            // Builds the control from tagtype.xaml; must run before its content is used.
+            // Builds the control from TagType.xaml; must run before its content is used.
             InitializeComponent();
         }
     }
