@@ -14,7 +14,7 @@ namespace NorneLio.SplitExtentions.SplitManagers
   /// </summary>
   public class HostSplitMSplitter
   {
-    private DocumentContainer _docH;
+    private DocumentContainer _documentContainer;
     /// <summary>
     /// Хранилище настроек проложенных для каждого элемента основы с настройками трубопроводов.
     /// </summary>
@@ -27,9 +27,9 @@ namespace NorneLio.SplitExtentions.SplitManagers
     /// <summary>
     /// Both arguments are stored as given; null is not rejected here.
     /// </summary>
-    public HostSplitMSplitter(DocumentContainer docH, HostLayoutSplitSettings splitSettingsRepository)
+    public HostSplitMSplitter(DocumentContainer documentContainer, HostLayoutSplitSettings splitSettingsRepository)
     {
-      _docH = docH;
+      _documentContainer = documentContainer;
       _splitSettingsRepository = splitSettingsRepository;
     }
 
