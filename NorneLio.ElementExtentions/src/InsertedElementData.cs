@@ -35,14 +35,14 @@ namespace NorneLio.ElementExtentions.StorageClasses
         /// <summary>
         /// temel veri öğesi için bir nesne oluşturur
         /// </summary>
-        public InsertedElementDataItem AddItem(Element RelatedElement, Element InsertedElement)
+        public InsertedElementDataItem AddItem(Element relatedElement, Element insertedElement)
         {
-            InsertedElementDataItem oItem = new InsertedElementDataItem();
+            InsertedElementDataItem item = new InsertedElementDataItem();
 
-            oItem.RelatedElement = RelatedElement;
-            oItem.InsertedElement = InsertedElement;
-            this.AddItem(oItem);
-            return (oItem);
+            item.RelatedElement = relatedElement;
+            item.InsertedElement = insertedElement;
+            this.AddItem(item);
+            return item;
         }
 
         public void AddItem(InsertedElementDataItem item)
@@ -59,7 +59,7 @@ namespace NorneLio.ElementExtentions.StorageClasses
         /// <summary>
         ///  it is a basic one, It deletes from the item list
         /// </summary>
-        public void Delete(Element Inserted)
+        public void Delete(Element inserted)
         {
             if (this.Items != null)
             {
@@ -67,7 +67,7 @@ namespace NorneLio.ElementExtentions.StorageClasses
                 {
                     // UniqueId matches the pair even when another Element instance stands for the
                     // same model element.
-                    if (item.InsertedElement.UniqueId == Inserted.UniqueId)
+                    if (item.InsertedElement.UniqueId == inserted.UniqueId)
                     {
                         this.Items.Remove(item);
                         // Leaving the loop right after Remove is required, since a foreach over a
