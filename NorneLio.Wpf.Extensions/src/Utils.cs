@@ -38,7 +38,7 @@ namespace NorneLio.Wpf.Extensions
             double leftCorrectedByDpi = left / dpiWidthFactor;
             double topCorrectedByDpi = top / dpiHeightFactor;
 
-            wpfWindow.WindowStartupLocation = System.Windows.WindowStartupLocation.Manual;
+            wpfWindow.WindowStartupLocation = WindowStartupLocation.Manual;
             wpfWindow.Left = leftCorrectedByDpi;
             wpfWindow.Top = topCorrectedByDpi;
         }
