@@ -3,13 +3,13 @@ using System.Windows.Controls;
 namespace NorneLio.Revit.SmartTags.Views
 {
     /// <summary>
-    /// Interaction logic for TaggingDetailsView.xaml
+    /// Interaction logic for TaggingRuleDetailsView.xaml
     /// </summary>
     public partial class TaggingRuleDetailsView : UserControl
     {
         public TaggingRuleDetailsView()
         {
-            // Loads TaggingDetailsView.xaml, whose x:Class names this class despite the file name.
+            // Loads TaggingRuleDetailsView.xaml.
             InitializeComponent();
         }
     }
